@@ -47,10 +47,9 @@ namespace Scrollbarissue
         private void CheckBox_Checked(object sender, RoutedEventArgs e)
         {
            string staff_id = string.Empty;
-            // The row is taken from the grid's active record, not from the tick box that raised
-            // the event. With no active record, staff_id stays empty and the update matches
-            // nothing.
-            Infragistics.Windows.DataPresenter.DataRecord drvActive = possibleDuplicateRecordsResultGrid.ActiveRecord as Infragistics.Windows.DataPresenter.DataRecord;
+            // The row is taken from the tick box that raised the event: its DataContext is its
+            // cell's DataRecord, which need not be the grid's active record.
+            Infragistics.Windows.DataPresenter.DataRecord drvActive = ((FrameworkElement)sender).DataContext as Infragistics.Windows.DataPresenter.DataRecord;
             if (drvActive != null)
             {
                 DataRowView temp = drvActive.DataItem as DataRowView;
@@ -85,7 +84,7 @@ namespace Scrollbarissue
         private void CheckBox_Unchecked(object sender, RoutedEventArgs e)
         {
             string staff_id = string.Empty;
-            Infragistics.Windows.DataPresenter.DataRecord drvActive = possibleDuplicateRecordsResultGrid.ActiveRecord as Infragistics.Windows.DataPresenter.DataRecord;
+            Infragistics.Windows.DataPresenter.DataRecord drvActive = ((FrameworkElement)sender).DataContext as Infragistics.Windows.DataPresenter.DataRecord;
             if (drvActive != null)
             {
                 DataRowView temp = drvActive.DataItem as DataRowView;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using System.Windows.Input;
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("http://infragistics.com/DataPresenter", "Infragistics.Windows.DataPresenter")]
@@ -24,12 +23,6 @@ namespace Infragistics.Windows.DataPresenter
         public FieldLayoutSettings FieldLayoutSettings { get; set; } = new FieldLayoutSettings();
 
         public Collection<FieldLayout> FieldLayouts { get; } = new Collection<FieldLayout>();
-
-        /// <summary>
-        /// The record of the row last clicked in, set before the click reaches the row's controls;
-        /// null before any click.
-        /// </summary>
-        public DataRecord ActiveRecord { get; private set; }
 
         public IEnumerable DataSource
         {
@@ -61,14 +54,6 @@ namespace Infragistics.Windows.DataPresenter
                 View = view;
                 ItemsSource = records;
             }
-        }
-
-        protected override void OnPreviewMouseLeftButtonDown(MouseButtonEventArgs e)
-        {
-            var row = ContainerFromElement((DependencyObject)e.OriginalSource);
-            if (row != null)
-                ActiveRecord = (DataRecord)ItemContainerGenerator.ItemFromContainer(row);
-            base.OnPreviewMouseLeftButtonDown(e);
         }
     }
 
