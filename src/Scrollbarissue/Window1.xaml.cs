@@ -49,11 +49,11 @@ namespace Scrollbarissue
            string staff_id = string.Empty;
             // The row is taken from the tick box that raised the event: its DataContext is its
             // cell's DataRecord, which need not be the grid's active record.
-            Infragistics.Windows.DataPresenter.DataRecord drvActive = ((FrameworkElement)sender).DataContext as Infragistics.Windows.DataPresenter.DataRecord;
-            if (drvActive != null)
+            DataRecord record = ((FrameworkElement)sender).DataContext as DataRecord;
+            if (record != null)
             {
-                DataRowView temp = drvActive.DataItem as DataRowView;
-                staff_id = temp["StaffId"].ToString();
+                DataRowView rowView = record.DataItem as DataRowView;
+                staff_id = rowView["StaffId"].ToString();
             }
             System.Data.DataTable dt_1 = UpdateDataTable("A", staff_id);
         }
@@ -84,11 +84,11 @@ namespace Scrollbarissue
         private void CheckBox_Unchecked(object sender, RoutedEventArgs e)
         {
             string staff_id = string.Empty;
-            Infragistics.Windows.DataPresenter.DataRecord drvActive = ((FrameworkElement)sender).DataContext as Infragistics.Windows.DataPresenter.DataRecord;
-            if (drvActive != null)
+            DataRecord record = ((FrameworkElement)sender).DataContext as DataRecord;
+            if (record != null)
             {
-                DataRowView temp = drvActive.DataItem as DataRowView;
-                staff_id = temp["StaffId"].ToString();
+                DataRowView rowView = record.DataItem as DataRowView;
+                staff_id = rowView["StaffId"].ToString();
             }
             System.Data.DataTable dt_1 = UpdateDataTable("N", staff_id);
         }
