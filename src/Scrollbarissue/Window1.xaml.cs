@@ -55,7 +55,7 @@ namespace Scrollbarissue
                 DataRowView rowView = record.DataItem as DataRowView;
                 staff_id = rowView["StaffId"].ToString();
             }
-            System.Data.DataTable dt_1 = UpdateDataTable("A", staff_id);
+            UpdateDataTable("A", staff_id);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Scrollbarissue
                 DataRowView rowView = record.DataItem as DataRowView;
                 staff_id = rowView["StaffId"].ToString();
             }
-            System.Data.DataTable dt_1 = UpdateDataTable("N", staff_id);
+            UpdateDataTable("N", staff_id);
         }
     }
 
