@@ -59,10 +59,10 @@ namespace Scrollbarissue
         }
 
         /// <summary>
-        /// Sets Status to p_2 on the first row whose StaffID equals staffid and returns the same
+        /// Sets Status to status on the first row whose StaffID equals staffid and returns the same
         /// table. An empty or unknown id matches no row, so nothing changes.
         /// </summary>
-        private DataTable UpdateDataTable(string p_2, string staffid)
+        private DataTable UpdateDataTable(string status, string staffid)
         {
             for (int RowID = 0; RowID < dt.Rows.Count; RowID++)
             {
@@ -70,7 +70,7 @@ namespace Scrollbarissue
                 // column.
                 if (dt.Rows[RowID]["StaffId"].ToString() == staffid)
                 { 
-                    dt.Rows[RowID]["Status"] = p_2; 
+                    dt.Rows[RowID]["Status"] = status; 
                     // Marks the row Unchanged, so the edit is not kept as a pending change.
                     dt.Rows[RowID].AcceptChanges();
                     // StaffIDs are "1" to "20" and unique, so one match is enough.
